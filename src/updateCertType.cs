@@ -1,0 +1,11 @@
+using Microsoft.EntityFrameworkCore.Migrations;
+
+#nullable disable
+
+namespace valdaRia.Migrations.Migrations
+{
+    /// <inheritdoc />
+    public partial class updateCertType : Migration
+    {
+    }
+}
