@@ -6,8 +6,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 
 namespace valdaRia.Migrations.Migrations
 {
-    [DbContext(typeof(ValdaRiaDbContext))]
-    [Migration("20260313070237_AddSmsCoinToSubscription")]
     public partial class AddSmsCoinToSubscription : Migration
     {
         protected override void Up(MigrationBuilder migrationBuilder)

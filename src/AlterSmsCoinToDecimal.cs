@@ -7,8 +7,6 @@ using Microsoft.EntityFrameworkCore.Migrations;
 namespace valdaRia.Migrations.Migrations
 {
     /// <inheritdoc />
-    [DbContext(typeof(ValdaRiaDbContext))]
-    [Migration("20260318032751_AlterSmsCoinToDecimal")]
     public partial class AlterSmsCoinToDecimal : Migration
     {
         /// <inheritdoc />
