@@ -1,5 +1,3 @@
-using valdaRia.Domain.Core.Models;
-using Microsoft.EntityFrameworkCore.Infrastructure;
 using Microsoft.EntityFrameworkCore.Migrations;
 
 #nullable disable
